@@ -1,66 +1,12 @@
 #pragma warning disable 1591
 
-namespace Bootstrap
-{
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
-
-
-    internal partial class Bootstrapper
-    {
-        /// <summary>
-        /// IsReady always returns true, so ReleaseResources always runs, and it runs before
-        /// InitializeInstance receives this instance.
-        /// </summary>
-        public Bootstrapper()
-        {
-            if (IsReady())
-            {
-                ReleaseResources();
-            }
-            InitializeInstance(this);
-            // The title starts as an empty string rather than null, so GetTitle returns "" until
-            // SetTitle is called.
-            title = "";
-        }
-        
-        internal static void ReleaseResources()
-        {
-            ApplicationHost.Loader.Initialize();
-        }
-        internal static bool IsReady()
-        {
-            return true;
-        }
-        internal static bool IsDebugMode()
-        {
-            return false;
-        }
-        public string GetTitle()
-        {
-            // Only the constructor and SetTitle assign title, so it always holds a string or null
-            // and this cast cannot fail.
-            return (string)title;
-        }
-        public void SetTitle(string PropertyValue)
-        {
-            title = PropertyValue;
-        }
-
-        /// <summary>
-        /// Stored as object; GetTitle casts it back to string on every read.
-        /// </summary>
-        object title;
-    }
-}
 namespace FreeVideoFlipAndRotate
 {
     using System;
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class Main : AlnoZa.AppFx.DvsMain
+    public partial class Main : DVDVideoSoft.AppFx.DvsMain
     {
         /// <summary>
         /// Every helper here casts its object arguments, so a target of the wrong type throws
@@ -205,7 +151,7 @@ namespace FreeVideoFlipAndRotate
         }
         internal static void SetPlayerMute(object e, bool o)
         {
-            ((AlnoZa.CDVSMediaPlayer.XDVSMediaPlayer)e).Mute = o;
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Mute = o;
         }
         internal static void AddResizeHandler(object e, object o)
         {
@@ -293,6 +239,76 @@ namespace FreeVideoFlipAndRotate
         internal static void PerformFormLayout(object e)
         {
             ((Control)e).PerformLayout();
+        }
+        internal static void vlV2kKlf0vil3r47tqX(object e)
+        {
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Play();
+        }
+        internal static void jvGjE6lblF8SWQ3SKLp(object e)
+        {
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Stop();
+        }
+        internal static void qnxGtJlpxAqjh2nLwAP(object e)
+        {
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Pause();
+        }
+        internal static void xCFsNclXEN2Vxl4aMbb(object e)
+        {
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Play();
+        }
+        internal static double fhPRp0aE4o81xKkQymw(object e)
+        {
+            return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Position;
+        }
+        internal static double tRlUmVaMA2v0RTXtv0I(object e)
+        {
+            return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Duration;
+        }
+        internal static bool LlW4fQafCaJ2UHKVkSm(object e)
+        {
+            return !((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).IsPlaying;
+        }
+        internal static void dVuvQ4l6KYh31SwhfJ6(object e, double o)
+        {
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Position = o;
+        }
+        internal static bool x5XdxslO5sPBgx14c5g(object e)
+        {
+            return String.IsNullOrEmpty((String)e);
+        }
+        internal static object wdyYa7a4nclo0gjGbWR(object e)
+        {
+            return System.IO.Path.GetDirectoryName((String)e);
+        }
+        internal static bool AGsXy5lMa6rravMRI9K(object e)
+        {
+            return System.IO.Directory.Exists((String)e);
+        }
+        internal static void goJK7SaFvZtxUxTfS4U(object e, object o)
+        {
+            ((FileDialog)e).InitialDirectory = (String)o;
+        }
+        internal static object RX9Tqbao5Lbk4DGxnb7(object e, object o)
+        {
+            return String.Concat(e, o);
+        }
+        internal static void dVC3xMl8SUO41npIenq(object e, bool o)
+        {
+            ((Control)e).Visible = o;
+        }
+        internal static void PZJZ4Ylq9R(object e, object o, bool q)
+        {
+            LinkLabel link = (LinkLabel)e;
+            link.Text = (String)o;
+            link.Visible = q;
+        }
+        internal static void c5V0A7l0rkAqpUH4TRk(object e)
+        {
+            ((System.Collections.Generic.List<int>)e).Clear();
+        }
+        internal static void HdK4TllEaXy3vit9iUx(object e)
+        {
+            DVDVideoSoft.AppFx.DvsMain.Log.Trace(((System.ComponentModel.ProgressChangedEventArgs)e).ProgressPercentage.ToString());
         }
     }
 }

@@ -2,7 +2,6 @@ using DVDVideoSoft.AppFx;
 using DVDVideoSoft.CDVSMediaPlayer;
 using DVDVideoSoft.DialogForms;
 using DVDVideoSoft.Utils;
-using FreeVideoFlipAndRotate.Properties;
 using DVDVideoSoft.Presets;
 
 namespace Bootstrap

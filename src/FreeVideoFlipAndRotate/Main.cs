@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using DVDVideoSoft.AppFx;
@@ -12,6 +14,21 @@ namespace FreeVideoFlipAndRotate
 {
     public partial class Main : DvsMain
     {
+        private bool K5LZ5XRC8I, GB7ZKwcBr6, sHjZWTUdhn;
+        private string fB9ZVmFpuF, LVEZeLJtE6;
+        private VideoConverter converter;
+
+        public Main()
+        {
+            InitializeComponent();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void OnIdle(object sender, EventArgs e)
+        {
+            RefreshState();
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetPreviewFlip(bool enabled)
         {
@@ -20,22 +37,78 @@ namespace FreeVideoFlipAndRotate
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnHeaderPaint(object sender, PaintEventArgs e)
         {
+            using (LinearGradientBrush brush = new LinearGradientBrush(headerPanel.ClientRectangle, GetWhiteColor(), GetControlColor(), LinearGradientMode.Vertical))
+            {
+                e.Graphics.FillRectangle(brush, headerPanel.ClientRectangle);
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenOutputLink()
         {
+            Process.Start("explorer.exe", "/select,\"" + LVEZeLJtE6 + "\"");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshState()
         {
+            bool opened = !x5XdxslO5sPBgx14c5g(fB9ZVmFpuF);
+            convertButton.Enabled = opened && !x5XdxslO5sPBgx14c5g(LVEZeLJtE6);
+            playButton.Enabled = pauseButton.Enabled = stopButton.Enabled = opened;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOutputLinkClicked(object sender, EventArgs e)
         {
             OpenOutputLink();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void PwnZRorn06()
+        {
+            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                fB9ZVmFpuF = openFileDialog.FileName;
+                kycO0fcfPo.Open(fB9ZVmFpuF);
+                SelectOutputFile();
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void EYIZ8cxDMo()
+        {
+            qnxGtJlpxAqjh2nLwAP(kycO0fcfPo);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private string vRtvvlYAP(double seconds)
+        {
+            return TimeSpan.FromSeconds(seconds).ToString(@"hh\:mm\:ss");
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double obTJM0Fla()
+        {
+            double duration = tRlUmVaMA2v0RTXtv0I(kycO0fcfPo);
+            return duration == 0 ? 0 : fhPRp0aE4o81xKkQymw(kycO0fcfPo) / duration;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double N9uFZOlhc()
+        {
+            return NtHOSSjlx4.Position * tRlUmVaMA2v0RTXtv0I(kycO0fcfPo);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private VideoConverter SU0ZupZAp9()
+        {
+            if (converter == null)
+            {
+                converter = new VideoConverter();
+                converter.ProgressChanged += OnConversionProgressChanged;
+                converter.Completed += OnConversionCompleted;
+            }
+            return converter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -326,6 +399,12 @@ namespace FreeVideoFlipAndRotate
             locMgr.WriteCurrentCulture();
 
             PZJZ4Ylq9R(Te9Octl70Q, LVEZeLJtE6, true);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnLanguageClick(object sender, EventArgs e)
+        {
+            ChangeLanguage((string) ((ToolStripItem) sender).Tag);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using AlnoZa.AppFxApi;
+using DVDVideoSoft.AppFx;
 using FreeVideoFlipAndRotate;
 
 namespace Launcher
