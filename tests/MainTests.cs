@@ -72,8 +72,11 @@ public class MainTests
         player.Open(MakeClip(true));
         MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
 
+        // With the player focused (preview), playback goes on until the tick that finds the end.
         Call("OnPlayClick", null, EventArgs.Empty);
+        Call("OnPreviewStart", null, EventArgs.Empty);
         Thread.Sleep(500);
+        Call("OnPlaybackTimerTick", null, EventArgs.Empty);
         Call("OnPauseClick", null, EventArgs.Empty);
         Call("OnPlaybackTimerTick", null, EventArgs.Empty);
         double paused = player.Position;
@@ -98,6 +101,7 @@ public class MainTests
         Call("OnPlaybackTimerTick", null, EventArgs.Empty);
         Assert.Equal("00:00:02", Get<Label>("tJpOqHe9kT").Text);
         Assert.False(player.IsPlaying);
+        Assert.Equal(0, player.Position);
 
         Call("OnStopClick", null, EventArgs.Empty);
         Call("OnPlaybackTimerTick", null, EventArgs.Empty);

@@ -175,7 +175,7 @@ namespace FreeVideoFlipAndRotate
             }
 
             // sHjZWTUdhn is set only between OnPreviewStart and OnPreviewStop, and while it is set
-            // each tick calls the same method OnStopClick uses.
+            // the tick that finds the end calls the same method OnStopClick uses.
             if (sHjZWTUdhn)
             {
                 // Reaching the end clears the flag, so once position meets duration the flag is
@@ -183,9 +183,8 @@ namespace FreeVideoFlipAndRotate
                 if (fhPRp0aE4o81xKkQymw(kycO0fcfPo) >= tRlUmVaMA2v0RTXtv0I(kycO0fcfPo))
                 {
                     sHjZWTUdhn = false;
+                    jvGjE6lblF8SWQ3SKLp(kycO0fcfPo);
                 }
-
-                jvGjE6lblF8SWQ3SKLp(kycO0fcfPo);
             }
         }
 
