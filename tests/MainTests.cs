@@ -54,12 +54,12 @@ public class MainTests
         Assert.False(Get<Button>("convertButton").Enabled);
         Assert.False(Get<Button>("playButton").Enabled);
 
-        Set("fB9ZVmFpuF", "in.mp4");
+        Set("sourceFile", "in.mp4");
         Call("OnIdle", null, EventArgs.Empty);
         Assert.False(Get<Button>("convertButton").Enabled);
         Assert.True(Get<Button>("playButton").Enabled);
 
-        Set("LVEZeLJtE6", "out.mp4");
+        Set("outputFile", "out.mp4");
         Call("OnIdle", null, EventArgs.Empty);
         Assert.True(Get<Button>("convertButton").Enabled);
     }
@@ -67,8 +67,8 @@ public class MainTests
     [Fact]
     public void PlayPauseSeekAndStop()
     {
-        XDVSMediaPlayer player = Get<XDVSMediaPlayer>("kycO0fcfPo");
-        RangeSelector slider = Get<RangeSelector>("NtHOSSjlx4");
+        XDVSMediaPlayer player = Get<XDVSMediaPlayer>("mediaPlayer");
+        RangeSelector slider = Get<RangeSelector>("positionSlider");
         player.Open(MakeClip(true));
         MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
 
@@ -82,7 +82,7 @@ public class MainTests
         double paused = player.Position;
         Assert.InRange(paused, 0.4, 1.0);
         Assert.Equal(paused / 2, slider.Position, 3);
-        Assert.Equal("00:00:02", Get<Label>("F5EO2J5ieD").Text);
+        Assert.Equal("00:00:02", Get<Label>("durationLabel").Text);
         Thread.Sleep(200);
         Assert.Equal(paused, player.Position);
 
@@ -99,13 +99,13 @@ public class MainTests
         Assert.True(player.IsPlaying);
         Thread.Sleep(400);
         Call("OnPlaybackTimerTick", null, EventArgs.Empty);
-        Assert.Equal("00:00:02", Get<Label>("tJpOqHe9kT").Text);
+        Assert.Equal("00:00:02", Get<Label>("positionLabel").Text);
         Assert.False(player.IsPlaying);
         Assert.Equal(0, player.Position);
 
         Call("OnStopClick", null, EventArgs.Empty);
         Call("OnPlaybackTimerTick", null, EventArgs.Empty);
-        Assert.Equal("00:00:00", Get<Label>("tJpOqHe9kT").Text);
+        Assert.Equal("00:00:00", Get<Label>("positionLabel").Text);
         Assert.Equal(0, slider.Position);
     }
 
@@ -115,18 +115,18 @@ public class MainTests
     {
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         main.Show();
-        Set("fB9ZVmFpuF", source);
-        Set("LVEZeLJtE6", output);
+        Set("sourceFile", source);
+        Set("outputFile", output);
         Get<RadioButton>(mode).Checked = true;
         Call("OnConvertClick", null, EventArgs.Empty);
-        Assert.True(Get<ProgressBar>("M2NOltZB7n").Visible);
-        for (int i = 0; i < 600 && Get<ProgressBar>("M2NOltZB7n").Visible; i++)
+        Assert.True(Get<ProgressBar>("conversionProgressBar").Visible);
+        for (int i = 0; i < 600 && Get<ProgressBar>("conversionProgressBar").Visible; i++)
         {
             Application.DoEvents();
             Thread.Sleep(50);
         }
-        Assert.False(Get<ProgressBar>("M2NOltZB7n").Visible);
-        LinkLabel link = Get<LinkLabel>("Te9Octl70Q");
+        Assert.False(Get<ProgressBar>("conversionProgressBar").Visible);
+        LinkLabel link = Get<LinkLabel>("outputLink");
         if (!link.Visible)
         {
             return null;
@@ -139,7 +139,7 @@ public class MainTests
     public void ConvertRotatesClockwiseAndKeepsTheAudio()
     {
         string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mp4");
-        string streams = Convert(MakeClip(true), output, "HT6OmCO2Oc");
+        string streams = Convert(MakeClip(true), output, "clockwise90Radio");
         Assert.Contains("codec_type=video|width=120|height=160", streams);
         Assert.Contains("codec_type=audio", streams);
     }
@@ -148,7 +148,7 @@ public class MainTests
     public void ConvertWritesNoAudioForASourceWithout()
     {
         string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mp4");
-        string streams = Convert(MakeClip(false), output, "YQsOTGQ4Lk");
+        string streams = Convert(MakeClip(false), output, "horizontalFlipRadio");
         Assert.Contains("codec_type=video|width=160|height=120", streams);
         Assert.DoesNotContain("audio", streams);
     }
@@ -156,7 +156,7 @@ public class MainTests
     [Fact]
     public void FailedConversionLeavesTheLinkHidden()
     {
-        Assert.Null(Convert(MakeClip(false), "/nonexistent/out.mp4", "xtEOHKQiCY"));
+        Assert.Null(Convert(MakeClip(false), "/nonexistent/out.mp4", "verticalFlipRadio"));
     }
 
     [Fact]

@@ -16,16 +16,17 @@ namespace FreeVideoFlipAndRotate
         private ToolStripButton checkUpdatesMenuItem;
         private Panel headerPanel;
         private Button browseButton, playButton, pauseButton, stopButton, convertButton;
-        private XDVSMediaPlayer kycO0fcfPo;
-        private RangeSelector NtHOSSjlx4;
-        private Label tJpOqHe9kT, F5EO2J5ieD;
-        private RadioButton vWbOgXBMi7, acFOwDcYV4, HT6OmCO2Oc, xtEOHKQiCY, YQsOTGQ4Lk, uJsOF2yS0A, f82Ov3BFJs;
-        private TextBox lCrOOUe4fL;
-        private ProgressBar M2NOltZB7n;
-        private LinkLabel Te9Octl70Q;
+        private XDVSMediaPlayer mediaPlayer;
+        private RangeSelector positionSlider;
+        private Label positionLabel, durationLabel;
+        private RadioButton counterClockwise90Radio, rotate180Radio, clockwise90Radio, verticalFlipRadio, horizontalFlipRadio,
+            counterClockwise90FlipRadio, clockwise90FlipRadio;
+        private TextBox outputFileTextBox;
+        private ProgressBar conversionProgressBar;
+        private LinkLabel outputLink;
         private Timer playbackTimer;
         private OpenFileDialog openFileDialog;
-        private SaveFileDialog ug7Oaqq4hi;
+        private SaveFileDialog saveFileDialog;
 
         private void InitializeComponent()
         {
@@ -41,23 +42,23 @@ namespace FreeVideoFlipAndRotate
             pauseButton = new Button();
             stopButton = new Button();
             convertButton = new Button();
-            kycO0fcfPo = new XDVSMediaPlayer();
-            NtHOSSjlx4 = new RangeSelector();
-            tJpOqHe9kT = new Label();
-            F5EO2J5ieD = new Label();
-            vWbOgXBMi7 = new RadioButton();
-            acFOwDcYV4 = new RadioButton();
-            HT6OmCO2Oc = new RadioButton();
-            xtEOHKQiCY = new RadioButton();
-            YQsOTGQ4Lk = new RadioButton();
-            uJsOF2yS0A = new RadioButton();
-            f82Ov3BFJs = new RadioButton();
-            lCrOOUe4fL = new TextBox { ReadOnly = true };
-            M2NOltZB7n = new ProgressBar { Visible = false };
-            Te9Octl70Q = new LinkLabel { Visible = false };
+            mediaPlayer = new XDVSMediaPlayer();
+            positionSlider = new RangeSelector();
+            positionLabel = new Label();
+            durationLabel = new Label();
+            counterClockwise90Radio = new RadioButton();
+            rotate180Radio = new RadioButton();
+            clockwise90Radio = new RadioButton();
+            verticalFlipRadio = new RadioButton();
+            horizontalFlipRadio = new RadioButton();
+            counterClockwise90FlipRadio = new RadioButton();
+            clockwise90FlipRadio = new RadioButton();
+            outputFileTextBox = new TextBox { ReadOnly = true };
+            conversionProgressBar = new ProgressBar { Visible = false };
+            outputLink = new LinkLabel { Visible = false };
             playbackTimer = new Timer();
             openFileDialog = new OpenFileDialog();
-            ug7Oaqq4hi = new SaveFileDialog { DefaultExt = "mp4" };
+            saveFileDialog = new SaveFileDialog { DefaultExt = "mp4" };
             toolStrip.SuspendLayout();
             headerPanel.SuspendLayout();
             SuspendLayout();
@@ -84,21 +85,21 @@ namespace FreeVideoFlipAndRotate
             AddControlToCollection(GetControlControls(headerPanel), browseButton);
             AddClickHandler(browseButton, new EventHandler(OnBrowseClick));
 
-            SetControlName(kycO0fcfPo, "kycO0fcfPo");
-            kycO0fcfPo.SetBounds(12, 75, 320, 240);
-            SetPlayerMute(kycO0fcfPo, false);
-            AddEnterHandler(kycO0fcfPo, new EventHandler(OnPreviewStart));
-            AddLeaveHandler(kycO0fcfPo, new EventHandler(OnPreviewStop));
-            SetControlName(NtHOSSjlx4, "NtHOSSjlx4");
-            NtHOSSjlx4.SetBounds(12, 320, 320, 16);
-            AddMouseDownHandler(NtHOSSjlx4, new MouseEventHandler(OnRangeSelectorMouseDown));
-            AddMouseUpHandler(NtHOSSjlx4, new MouseEventHandler(OnRangeSelectorMouseUp));
-            SetControlName(tJpOqHe9kT, "tJpOqHe9kT");
-            tJpOqHe9kT.SetBounds(12, 340, 70, 20);
-            SetLabelBorderStyle(tJpOqHe9kT, BorderStyle.FixedSingle);
-            SetControlName(F5EO2J5ieD, "F5EO2J5ieD");
-            F5EO2J5ieD.SetBounds(262, 340, 70, 20);
-            SetLabelBorderStyle(F5EO2J5ieD, BorderStyle.FixedSingle);
+            SetControlName(mediaPlayer, "mediaPlayer");
+            mediaPlayer.SetBounds(12, 75, 320, 240);
+            SetPlayerMute(mediaPlayer, false);
+            AddEnterHandler(mediaPlayer, new EventHandler(OnPreviewStart));
+            AddLeaveHandler(mediaPlayer, new EventHandler(OnPreviewStop));
+            SetControlName(positionSlider, "positionSlider");
+            positionSlider.SetBounds(12, 320, 320, 16);
+            AddMouseDownHandler(positionSlider, new MouseEventHandler(OnRangeSelectorMouseDown));
+            AddMouseUpHandler(positionSlider, new MouseEventHandler(OnRangeSelectorMouseUp));
+            SetControlName(positionLabel, "positionLabel");
+            positionLabel.SetBounds(12, 340, 70, 20);
+            SetLabelBorderStyle(positionLabel, BorderStyle.FixedSingle);
+            SetControlName(durationLabel, "durationLabel");
+            durationLabel.SetBounds(262, 340, 70, 20);
+            SetLabelBorderStyle(durationLabel, BorderStyle.FixedSingle);
             SetControlName(playButton, "playButton");
             playButton.SetBounds(12, 366, 75, 24);
             AddClickHandler(playButton, new EventHandler(OnPlayClick));
@@ -109,28 +110,29 @@ namespace FreeVideoFlipAndRotate
             stopButton.SetBounds(174, 366, 75, 24);
             AddClickHandler(stopButton, new EventHandler(OnStopClick));
 
-            SetControlName(vWbOgXBMi7, "vWbOgXBMi7");
-            SetControlName(acFOwDcYV4, "acFOwDcYV4");
-            SetControlName(HT6OmCO2Oc, "HT6OmCO2Oc");
-            SetControlName(xtEOHKQiCY, "xtEOHKQiCY");
-            SetControlName(YQsOTGQ4Lk, "YQsOTGQ4Lk");
-            SetControlName(uJsOF2yS0A, "uJsOF2yS0A");
-            SetControlName(f82Ov3BFJs, "f82Ov3BFJs");
-            RadioButton[] modes = { vWbOgXBMi7, acFOwDcYV4, HT6OmCO2Oc, xtEOHKQiCY, YQsOTGQ4Lk, uJsOF2yS0A, f82Ov3BFJs };
+            SetControlName(counterClockwise90Radio, "counterClockwise90Radio");
+            SetControlName(rotate180Radio, "rotate180Radio");
+            SetControlName(clockwise90Radio, "clockwise90Radio");
+            SetControlName(verticalFlipRadio, "verticalFlipRadio");
+            SetControlName(horizontalFlipRadio, "horizontalFlipRadio");
+            SetControlName(counterClockwise90FlipRadio, "counterClockwise90FlipRadio");
+            SetControlName(clockwise90FlipRadio, "clockwise90FlipRadio");
+            RadioButton[] modes = { counterClockwise90Radio, rotate180Radio, clockwise90Radio, verticalFlipRadio, horizontalFlipRadio,
+                counterClockwise90FlipRadio, clockwise90FlipRadio };
             for (int i = 0; i < modes.Length; i++)
             {
                 modes[i].SetBounds(345, 75 + 24 * i, 330, 22);
             }
-            SetControlName(lCrOOUe4fL, "lCrOOUe4fL");
-            lCrOOUe4fL.SetBounds(345, 250, 260, 20);
+            SetControlName(outputFileTextBox, "outputFileTextBox");
+            outputFileTextBox.SetBounds(345, 250, 260, 20);
             SetControlName(convertButton, "convertButton");
             convertButton.SetBounds(345, 276, 100, 24);
             AddClickHandler(convertButton, new EventHandler(OnConvertClick));
-            SetControlName(M2NOltZB7n, "M2NOltZB7n");
-            M2NOltZB7n.SetBounds(345, 306, 260, 20);
-            SetControlName(Te9Octl70Q, "Te9Octl70Q");
-            Te9Octl70Q.SetBounds(345, 332, 260, 40);
-            AddLinkClickedHandler(Te9Octl70Q, new LinkLabelLinkClickedEventHandler(OnOutputLinkClicked));
+            SetControlName(conversionProgressBar, "conversionProgressBar");
+            conversionProgressBar.SetBounds(345, 306, 260, 20);
+            SetControlName(outputLink, "outputLink");
+            outputLink.SetBounds(345, 332, 260, 40);
+            AddLinkClickedHandler(outputLink, new LinkLabelLinkClickedEventHandler(OnOutputLinkClicked));
             foreach (ButtonBase button in new ButtonBase[] { browseButton, playButton, pauseButton, stopButton, convertButton })
             {
                 SetButtonVisualStyle(button, true);
@@ -143,16 +145,17 @@ namespace FreeVideoFlipAndRotate
             SetControlIdentifier(this, "Main");
             SetContainerAutoScaleMode(this, AutoScaleMode.Font);
             ClientSize = new Size(690, 400);
-            foreach (Control control in new Control[] { kycO0fcfPo, NtHOSSjlx4, tJpOqHe9kT, F5EO2J5ieD, playButton, pauseButton, stopButton,
-                vWbOgXBMi7, acFOwDcYV4, HT6OmCO2Oc, xtEOHKQiCY, YQsOTGQ4Lk, uJsOF2yS0A, f82Ov3BFJs, lCrOOUe4fL, convertButton,
-                M2NOltZB7n, Te9Octl70Q, headerPanel, toolStrip })
+            foreach (Control control in new Control[] { mediaPlayer, positionSlider, positionLabel, durationLabel, playButton, pauseButton, stopButton,
+                counterClockwise90Radio, rotate180Radio, clockwise90Radio, verticalFlipRadio, horizontalFlipRadio, counterClockwise90FlipRadio,
+                clockwise90FlipRadio, outputFileTextBox, convertButton, conversionProgressBar, outputLink, headerPanel, toolStrip })
             {
                 AddControlToCollection(GetControlControls(this), control);
             }
 
             resources.ApplyResources(this, "$this");
             foreach (Control control in new Control[] { browseButton, playButton, pauseButton, stopButton, convertButton,
-                vWbOgXBMi7, acFOwDcYV4, HT6OmCO2Oc, xtEOHKQiCY, YQsOTGQ4Lk, uJsOF2yS0A, f82Ov3BFJs })
+                counterClockwise90Radio, rotate180Radio, clockwise90Radio, verticalFlipRadio, horizontalFlipRadio, counterClockwise90FlipRadio,
+                clockwise90FlipRadio })
             {
                 resources.ApplyResources(control, control.Name);
             }

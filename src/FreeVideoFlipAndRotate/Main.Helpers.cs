@@ -240,73 +240,73 @@ namespace FreeVideoFlipAndRotate
         {
             ((Control)e).PerformLayout();
         }
-        internal static void vlV2kKlf0vil3r47tqX(object e)
+        internal static void PlayPlayer(object e)
         {
             ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Play();
         }
-        internal static void jvGjE6lblF8SWQ3SKLp(object e)
+        internal static void StopPlayer(object e)
         {
             ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Stop();
         }
-        internal static void qnxGtJlpxAqjh2nLwAP(object e)
+        internal static void PausePlayer(object e)
         {
             ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Pause();
         }
-        internal static void xCFsNclXEN2Vxl4aMbb(object e)
+        internal static void ResumePlayer(object e)
         {
             ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Play();
         }
-        internal static double fhPRp0aE4o81xKkQymw(object e)
+        internal static double GetPlayerPosition(object e)
         {
             return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Position;
         }
-        internal static double tRlUmVaMA2v0RTXtv0I(object e)
+        internal static double GetPlayerDuration(object e)
         {
             return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Duration;
         }
-        internal static bool LlW4fQafCaJ2UHKVkSm(object e)
+        internal static bool IsPlayerNotPlaying(object e)
         {
             return !((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).IsPlaying;
         }
-        internal static void dVuvQ4l6KYh31SwhfJ6(object e, double o)
+        internal static void SetPlayerPosition(object e, double o)
         {
             ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Position = o;
         }
-        internal static bool x5XdxslO5sPBgx14c5g(object e)
+        internal static bool IsNullOrEmpty(object e)
         {
             return String.IsNullOrEmpty((String)e);
         }
-        internal static object wdyYa7a4nclo0gjGbWR(object e)
+        internal static object GetDirectoryName(object e)
         {
             return System.IO.Path.GetDirectoryName((String)e);
         }
-        internal static bool AGsXy5lMa6rravMRI9K(object e)
+        internal static bool DirectoryExists(object e)
         {
             return System.IO.Directory.Exists((String)e);
         }
-        internal static void goJK7SaFvZtxUxTfS4U(object e, object o)
+        internal static void SetDialogInitialDirectory(object e, object o)
         {
             ((FileDialog)e).InitialDirectory = (String)o;
         }
-        internal static object RX9Tqbao5Lbk4DGxnb7(object e, object o)
+        internal static object ConcatStrings(object e, object o)
         {
             return String.Concat(e, o);
         }
-        internal static void dVC3xMl8SUO41npIenq(object e, bool o)
+        internal static void SetControlVisible(object e, bool o)
         {
             ((Control)e).Visible = o;
         }
-        internal static void PZJZ4Ylq9R(object e, object o, bool q)
+        internal static void ShowLinkText(object e, object o, bool q)
         {
             LinkLabel link = (LinkLabel)e;
             link.Text = (String)o;
             link.Visible = q;
         }
-        internal static void c5V0A7l0rkAqpUH4TRk(object e)
+        internal static void ClearTrackIds(object e)
         {
             ((System.Collections.Generic.List<int>)e).Clear();
         }
-        internal static void HdK4TllEaXy3vit9iUx(object e)
+        internal static void TraceProgress(object e)
         {
             DVDVideoSoft.AppFx.DvsMain.Log.Trace(((System.ComponentModel.ProgressChangedEventArgs)e).ProgressPercentage.ToString());
         }

@@ -14,8 +14,8 @@ namespace FreeVideoFlipAndRotate
 {
     public partial class Main : DvsMain
     {
-        private bool K5LZ5XRC8I, GB7ZKwcBr6, sHjZWTUdhn;
-        private string fB9ZVmFpuF, LVEZeLJtE6;
+        private bool isSeeking, wasNotPlayingBeforeSeek, isPreviewing;
+        private string sourceFile, outputFile;
         private VideoConverter converter;
 
         public Main()
@@ -46,14 +46,14 @@ namespace FreeVideoFlipAndRotate
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenOutputLink()
         {
-            Process.Start("explorer.exe", "/select,\"" + LVEZeLJtE6 + "\"");
+            Process.Start("explorer.exe", "/select,\"" + outputFile + "\"");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshState()
         {
-            bool opened = !x5XdxslO5sPBgx14c5g(fB9ZVmFpuF);
-            convertButton.Enabled = opened && !x5XdxslO5sPBgx14c5g(LVEZeLJtE6);
+            bool opened = !IsNullOrEmpty(sourceFile);
+            convertButton.Enabled = opened && !IsNullOrEmpty(outputFile);
             playButton.Enabled = pauseButton.Enabled = stopButton.Enabled = opened;
         }
 
@@ -64,43 +64,43 @@ namespace FreeVideoFlipAndRotate
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void PwnZRorn06()
+        private void OpenSourceFile()
         {
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                fB9ZVmFpuF = openFileDialog.FileName;
-                kycO0fcfPo.Open(fB9ZVmFpuF);
+                sourceFile = openFileDialog.FileName;
+                mediaPlayer.Open(sourceFile);
                 SelectOutputFile();
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void EYIZ8cxDMo()
+        private void PausePlayback()
         {
-            qnxGtJlpxAqjh2nLwAP(kycO0fcfPo);
+            PausePlayer(mediaPlayer);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string vRtvvlYAP(double seconds)
+        private string FormatTime(double seconds)
         {
             return TimeSpan.FromSeconds(seconds).ToString(@"hh\:mm\:ss");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double obTJM0Fla()
+        private double GetPlaybackFraction()
         {
-            double duration = tRlUmVaMA2v0RTXtv0I(kycO0fcfPo);
-            return duration == 0 ? 0 : fhPRp0aE4o81xKkQymw(kycO0fcfPo) / duration;
+            double duration = GetPlayerDuration(mediaPlayer);
+            return duration == 0 ? 0 : GetPlayerPosition(mediaPlayer) / duration;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double N9uFZOlhc()
+        private double GetSliderTime()
         {
-            return NtHOSSjlx4.Position * tRlUmVaMA2v0RTXtv0I(kycO0fcfPo);
+            return positionSlider.Position * GetPlayerDuration(mediaPlayer);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private VideoConverter SU0ZupZAp9()
+        private VideoConverter GetConverter()
         {
             if (converter == null)
             {
@@ -115,7 +115,7 @@ namespace FreeVideoFlipAndRotate
         private void OnBrowseClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2824));
-            PwnZRorn06();
+            OpenSourceFile();
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2868));
         }
 
@@ -123,7 +123,7 @@ namespace FreeVideoFlipAndRotate
         private void OnPauseClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2912));
-            EYIZ8cxDMo();
+            PausePlayback();
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2954));
         }
 
@@ -131,7 +131,7 @@ namespace FreeVideoFlipAndRotate
         private void OnPlayClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2996));
-            vlV2kKlf0vil3r47tqX(kycO0fcfPo);
+            PlayPlayer(mediaPlayer);
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3038));
         }
 
@@ -139,7 +139,7 @@ namespace FreeVideoFlipAndRotate
         private void OnStopClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3080));
-            jvGjE6lblF8SWQ3SKLp(kycO0fcfPo);
+            StopPlayer(mediaPlayer);
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3122));
         }
 
@@ -147,7 +147,7 @@ namespace FreeVideoFlipAndRotate
         private void OnPreviewStart(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3164));
-            sHjZWTUdhn = true;
+            isPreviewing = true;
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3206));
         }
 
@@ -155,35 +155,35 @@ namespace FreeVideoFlipAndRotate
         private void OnPreviewStop(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3248));
-            sHjZWTUdhn = false;
+            isPreviewing = false;
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3292));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPlaybackTimerTick(object sender, EventArgs e)
         {
-            // Refreshed on every tick: the current position and the total duration, both formatted
-            // by vRtvvlYAP.
-            tJpOqHe9kT.Text = vRtvvlYAP(fhPRp0aE4o81xKkQymw(kycO0fcfPo));
-            F5EO2J5ieD.Text = vRtvvlYAP(tRlUmVaMA2v0RTXtv0I(kycO0fcfPo));
+            // Refreshed on every tick: the current position and the total duration, both formatted by
+            // FormatTime.
+            positionLabel.Text = FormatTime(GetPlayerPosition(mediaPlayer));
+            durationLabel.Text = FormatTime(GetPlayerDuration(mediaPlayer));
 
-            // K5LZ5XRC8I is true while the mouse is held on the range selector, so the tick does
-            // not move NtHOSSjlx4 under the user's drag.
-            if (!K5LZ5XRC8I)
+            // isSeeking is true while the mouse is held on the range selector, so the tick does
+            // not move positionSlider under the user's drag.
+            if (!isSeeking)
             {
-                NtHOSSjlx4.Position = obTJM0Fla();
+                positionSlider.Position = GetPlaybackFraction();
             }
 
-            // sHjZWTUdhn is set only between OnPreviewStart and OnPreviewStop, and while it is set
-            // the tick that finds the end calls the same method OnStopClick uses.
-            if (sHjZWTUdhn)
+            // isPreviewing is set only between OnPreviewStart and OnPreviewStop, and while it is
+            // set the tick that finds the end calls the same method OnStopClick uses.
+            if (isPreviewing)
             {
                 // Reaching the end clears the flag, so once position meets duration the flag is
                 // false on later ticks.
-                if (fhPRp0aE4o81xKkQymw(kycO0fcfPo) >= tRlUmVaMA2v0RTXtv0I(kycO0fcfPo))
+                if (GetPlayerPosition(mediaPlayer) >= GetPlayerDuration(mediaPlayer))
                 {
-                    sHjZWTUdhn = false;
-                    jvGjE6lblF8SWQ3SKLp(kycO0fcfPo);
+                    isPreviewing = false;
+                    StopPlayer(mediaPlayer);
                 }
             }
         }
@@ -193,24 +193,24 @@ namespace FreeVideoFlipAndRotate
         {
             string fileName = null;
 
-            // The dialog is pointed at the folder of the previous output only when LVEZeLJtE6
-            // passes the check and AGsXy5lMa6rravMRI9K accepts that folder.
-            if (!x5XdxslO5sPBgx14c5g(LVEZeLJtE6))
+            // The dialog is pointed at the folder of the previous output only when outputFile
+            // passes the check and DirectoryExists accepts that folder.
+            if (!IsNullOrEmpty(outputFile))
             {
-                string directory = (string) wdyYa7a4nclo0gjGbWR(LVEZeLJtE6);
-                if (AGsXy5lMa6rravMRI9K(directory))
+                string directory = (string) GetDirectoryName(outputFile);
+                if (DirectoryExists(directory))
                 {
-                    goJK7SaFvZtxUxTfS4U(ug7Oaqq4hi, directory);
+                    SetDialogInitialDirectory(saveFileDialog, directory);
                 }
             }
 
-            // On Cancel the method returns null and LVEZeLJtE6 and lCrOOUe4fL keep their previous
-            // values.
-            if (ug7Oaqq4hi.ShowDialog(this) == DialogResult.OK)
+            // On Cancel the method returns null and outputFile and outputFileTextBox keep their
+            // previous values.
+            if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                fileName = ug7Oaqq4hi.FileName;
-                LVEZeLJtE6 = ug7Oaqq4hi.FileName;
-                lCrOOUe4fL.Text = ug7Oaqq4hi.FileName;
+                fileName = saveFileDialog.FileName;
+                outputFile = saveFileDialog.FileName;
+                outputFileTextBox.Text = saveFileDialog.FileName;
             }
 
             return fileName;
@@ -221,13 +221,13 @@ namespace FreeVideoFlipAndRotate
         {
             // This call is made on whichever thread raised the event, and again after marshalling,
             // so it runs twice for a cross-thread event.
-            HdK4TllEaXy3vit9iUx(e);
+            TraceProgress(e);
 
             // Progress events can arrive off the UI thread, and a ProgressBar may only be touched
             // on its owning thread, so the method re-invokes itself through Invoke.
             if (!this.InvokeRequired)
             {
-                M2NOltZB7n.Value = e.ProgressPercentage;
+                conversionProgressBar.Value = e.ProgressPercentage;
             }
             else
             {
@@ -242,17 +242,17 @@ namespace FreeVideoFlipAndRotate
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConversionCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            dVC3xMl8SUO41npIenq(M2NOltZB7n, false);
-            M2NOltZB7n.Value = 0;
+            SetControlVisible(conversionProgressBar, false);
+            conversionProgressBar.Value = 0;
 
             // The output link is refreshed only for a finished run, so a cancelled or failed
             // conversion leaves the link as it was.
             if (!e.Cancelled && e.Error == null)
             {
-                PZJZ4Ylq9R(Te9Octl70Q, LVEZeLJtE6, true);
+                ShowLinkText(outputLink, outputFile, true);
             }
 
-            SU0ZupZAp9().Close();
+            GetConverter().Close();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -265,18 +265,18 @@ namespace FreeVideoFlipAndRotate
 
             // The source file is opened only to read its duration, video track, size, frame rate
             // and audio tracks, then closed before Convert runs.
-            SU0ZupZAp9().Open(fB9ZVmFpuF);
-            info.Duration = SU0ZupZAp9().Duration;
-            info.SelectedVideoTrackId = SU0ZupZAp9().FirstVideoTrackIndex;
-            info.OriginalVideoHeight = SU0ZupZAp9().OriginalVideoHeight;
-            info.OriginalVideoWidth = SU0ZupZAp9().OriginalVideoWidth;
-            info.OriginalFrameRate = SU0ZupZAp9().OriginalFrameRate;
+            GetConverter().Open(sourceFile);
+            info.Duration = GetConverter().Duration;
+            info.SelectedVideoTrackId = GetConverter().FirstVideoTrackIndex;
+            info.OriginalVideoHeight = GetConverter().OriginalVideoHeight;
+            info.OriginalVideoWidth = GetConverter().OriginalVideoWidth;
+            info.OriginalFrameRate = GetConverter().OriginalFrameRate;
             info.AttachPicture = false;
 
-            TrackSet tracks = SU0ZupZAp9().GetAudioTracks() as TrackSet;
-            SU0ZupZAp9().Close();
+            TrackSet tracks = GetConverter().GetAudioTracks() as TrackSet;
+            GetConverter().Close();
 
-            // A file with no audio tracks has its audio selection passed to c5V0A7l0rkAqpUH4TRk
+            // A file with no audio tracks has its audio selection passed to ClearTrackIds
             // instead of taking the first track's InternalIndex.
             if (tracks.Tracks.Count > 0)
             {
@@ -284,10 +284,10 @@ namespace FreeVideoFlipAndRotate
             }
             else
             {
-                c5V0A7l0rkAqpUH4TRk(info.SelectedAudioTrackIds);
+                ClearTrackIds(info.SelectedAudioTrackIds);
             }
 
-            ConversionItem item = new ConversionItem(fB9ZVmFpuF, LVEZeLJtE6, info, tracks);
+            ConversionItem item = new ConversionItem(sourceFile, outputFile, info, tracks);
             items.Add(item);
 
             // The zero and negative preset values are passed to the converter as they stand.
@@ -307,46 +307,46 @@ namespace FreeVideoFlipAndRotate
             // none is checked the mode stays None.
             EFlipAndRotate mode = EFlipAndRotate.kFlipAndRotate_None;
 
-            if (vWbOgXBMi7.Checked)
+            if (counterClockwise90Radio.Checked)
             {
                 mode = EFlipAndRotate.kFlipAndRotate_CounterClockwise90;
             }
-            else if (acFOwDcYV4.Checked)
+            else if (rotate180Radio.Checked)
             {
                 mode = EFlipAndRotate.kFlipAndRotate_180;
             }
-            else if (HT6OmCO2Oc.Checked)
+            else if (clockwise90Radio.Checked)
             {
                 mode = EFlipAndRotate.kFlipAndRotate_Clockwise90;
             }
-            else if (xtEOHKQiCY.Checked)
+            else if (verticalFlipRadio.Checked)
             {
                 mode = EFlipAndRotate.kFlipAndRotate_VerticalFlip;
             }
-            else if (YQsOTGQ4Lk.Checked)
+            else if (horizontalFlipRadio.Checked)
             {
                 mode = EFlipAndRotate.kFlipAndRotate_HorizontalFlip;
             }
-            else if (uJsOF2yS0A.Checked)
+            else if (counterClockwise90FlipRadio.Checked)
             {
                 mode = EFlipAndRotate.kFlipAndRotate_CounterClockwise90Flip;
             }
-            else if (f82Ov3BFJs.Checked)
+            else if (clockwise90FlipRadio.Checked)
             {
                 mode = EFlipAndRotate.kFlipAndRotate_Clockwise90Flip;
             }
 
             // The mode must be set before Convert is called so the conversion picks it up.
-            SU0ZupZAp9().SetProperty(6, (int) mode);
-            SU0ZupZAp9().SetProperty(1, 0);
-            SU0ZupZAp9().Convert(items, preset, false);
+            GetConverter().SetProperty(6, (int) mode);
+            GetConverter().SetProperty(1, 0);
+            GetConverter().Convert(items, preset, false);
 
             // The progress bar is shown and reset after Convert returns, and OnConversionCompleted
             // hides it and sets it back to 0.
-            dVC3xMl8SUO41npIenq(M2NOltZB7n, true);
-            M2NOltZB7n.Value = 0;
+            SetControlVisible(conversionProgressBar, true);
+            conversionProgressBar.Value = 0;
 
-            SU0ZupZAp9().ClientIsReadyToReceiveNotifications(null, null);
+            GetConverter().ClientIsReadyToReceiveNotifications(null, null);
 
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3388));
         }
@@ -354,33 +354,33 @@ namespace FreeVideoFlipAndRotate
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRangeSelectorMouseDown(object sender, MouseEventArgs e)
         {
-            K5LZ5XRC8I = true;
-            // GB7ZKwcBr6 records the state of kycO0fcfPo at press time, and OnRangeSelectorMouseUp
-            // reads it to decide whether to call xCFsNclXEN2Vxl4aMbb.
-            GB7ZKwcBr6 = LlW4fQafCaJ2UHKVkSm(kycO0fcfPo);
+            isSeeking = true;
+            // wasNotPlayingBeforeSeek records the state of mediaPlayer at press time, and
+            // OnRangeSelectorMouseUp reads it to decide whether to call ResumePlayer.
+            wasNotPlayingBeforeSeek = IsPlayerNotPlaying(mediaPlayer);
 
-            // qnxGtJlpxAqjh2nLwAP is called only when GB7ZKwcBr6 is false, and mouse-up calls
-            // xCFsNclXEN2Vxl4aMbb under the same condition, so the two calls are always paired.
-            if (!GB7ZKwcBr6)
+            // PausePlayer is called only when wasNotPlayingBeforeSeek is false, and mouse-up calls
+            // ResumePlayer under the same condition, so the two calls are always paired.
+            if (!wasNotPlayingBeforeSeek)
             {
-                qnxGtJlpxAqjh2nLwAP(kycO0fcfPo);
+                PausePlayer(mediaPlayer);
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRangeSelectorMouseUp(object sender, MouseEventArgs e)
         {
-            // Clearing the flag first lets the timer tick move NtHOSSjlx4 again.
-            K5LZ5XRC8I = false;
+            // Clearing the flag first lets the timer tick move positionSlider again.
+            isSeeking = false;
 
-            // The position comes from N9uFZOlhc at release, so only the final drag point is passed
-            // to dVuvQ4l6KYh31SwhfJ6.
-            double position = N9uFZOlhc();
-            dVuvQ4l6KYh31SwhfJ6(kycO0fcfPo, position);
+            // The position comes from GetSliderTime at release, so only the final drag point is
+            // passed to SetPlayerPosition.
+            double position = GetSliderTime();
+            SetPlayerPosition(mediaPlayer, position);
 
-            if (!GB7ZKwcBr6)
+            if (!wasNotPlayingBeforeSeek)
             {
-                xCFsNclXEN2Vxl4aMbb(kycO0fcfPo);
+                ResumePlayer(mediaPlayer);
             }
         }
 
@@ -389,7 +389,7 @@ namespace FreeVideoFlipAndRotate
         {
             if (DvsMain.Log.IsTraceEnabled)
             {
-                DvsMain.Log.Trace((string) RX9Tqbao5Lbk4DGxnb7(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3440), culture));
+                DvsMain.Log.Trace((string) ConcatStrings(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3440), culture));
             }
 
             // The culture is applied to all forms and then saved, and the output link is rebuilt
@@ -397,7 +397,7 @@ namespace FreeVideoFlipAndRotate
             locMgr.ApplyCultureForAll(culture);
             locMgr.WriteCurrentCulture();
 
-            PZJZ4Ylq9R(Te9Octl70Q, LVEZeLJtE6, true);
+            ShowLinkText(outputLink, outputFile, true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
