@@ -287,8 +287,7 @@ namespace FreeVideoFlipAndRotate
                 ClearTrackIds(info.SelectedAudioTrackIds);
             }
 
-            ConversionItem item = new ConversionItem(sourceFile, outputFile, info, tracks);
-            items.Add(item);
+            items.Add(new ConversionItem(sourceFile, outputFile, info, tracks));
 
             // The zero and negative preset values are passed to the converter as they stand.
             Preset preset = new Preset();
@@ -375,8 +374,7 @@ namespace FreeVideoFlipAndRotate
 
             // The position comes from GetSliderTime at release, so only the final drag point is
             // passed to SetPlayerPosition.
-            double position = GetSliderTime();
-            SetPlayerPosition(mediaPlayer, position);
+            SetPlayerPosition(mediaPlayer, GetSliderTime());
 
             if (!wasNotPlayingBeforeSeek)
             {
