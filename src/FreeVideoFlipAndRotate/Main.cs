@@ -23,18 +23,15 @@ namespace FreeVideoFlipAndRotate
             InitializeComponent();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void OnIdle(object sender, EventArgs e)
         {
             RefreshState();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetPreviewFlip(bool enabled)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnHeaderPaint(object sender, PaintEventArgs e)
         {
             using (LinearGradientBrush brush = new LinearGradientBrush(headerPanel.ClientRectangle, GetWhiteColor(), GetControlColor(), LinearGradientMode.Vertical))
@@ -43,13 +40,11 @@ namespace FreeVideoFlipAndRotate
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenOutputLink()
         {
             Process.Start("explorer.exe", "/select,\"" + outputFile + "\"");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshState()
         {
             bool opened = !IsNullOrEmpty(sourceFile);
@@ -57,13 +52,11 @@ namespace FreeVideoFlipAndRotate
             playButton.Enabled = pauseButton.Enabled = stopButton.Enabled = opened;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOutputLinkClicked(object sender, EventArgs e)
         {
             OpenOutputLink();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenSourceFile()
         {
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
@@ -74,32 +67,27 @@ namespace FreeVideoFlipAndRotate
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PausePlayback()
         {
             PausePlayer(mediaPlayer);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string FormatTime(double seconds)
         {
             return TimeSpan.FromSeconds(seconds).ToString(@"hh\:mm\:ss");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double GetPlaybackFraction()
         {
             double duration = GetPlayerDuration(mediaPlayer);
             return duration == 0 ? 0 : GetPlayerPosition(mediaPlayer) / duration;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double GetSliderTime()
         {
             return positionSlider.Position * GetPlayerDuration(mediaPlayer);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private VideoConverter GetConverter()
         {
             if (converter == null)
@@ -111,7 +99,6 @@ namespace FreeVideoFlipAndRotate
             return converter;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnBrowseClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2824));
@@ -119,7 +106,6 @@ namespace FreeVideoFlipAndRotate
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2868));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPauseClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2912));
@@ -127,7 +113,6 @@ namespace FreeVideoFlipAndRotate
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2954));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPlayClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(2996));
@@ -135,7 +120,6 @@ namespace FreeVideoFlipAndRotate
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3038));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStopClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3080));
@@ -143,7 +127,6 @@ namespace FreeVideoFlipAndRotate
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3122));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPreviewStart(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3164));
@@ -151,7 +134,6 @@ namespace FreeVideoFlipAndRotate
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3206));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPreviewStop(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3248));
@@ -159,7 +141,6 @@ namespace FreeVideoFlipAndRotate
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3292));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPlaybackTimerTick(object sender, EventArgs e)
         {
             // Refreshed on every tick: the current position and the total duration, both formatted by
@@ -188,7 +169,6 @@ namespace FreeVideoFlipAndRotate
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string SelectOutputFile()
         {
             string fileName = null;
@@ -216,7 +196,6 @@ namespace FreeVideoFlipAndRotate
             return fileName;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConversionProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // This call is made on whichever thread raised the event, and again after marshalling,
@@ -239,7 +218,6 @@ namespace FreeVideoFlipAndRotate
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConversionCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             SetControlVisible(conversionProgressBar, false);
@@ -255,7 +233,6 @@ namespace FreeVideoFlipAndRotate
             GetConverter().Close();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConvertClick(object sender, EventArgs e)
         {
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3336));
@@ -350,7 +327,6 @@ namespace FreeVideoFlipAndRotate
             DvsMain.Log.Info(cWvGFgXaJvJL6qGbFb.pprv94l3hyD4wWY8JM.cYmOI7fis7(3388));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRangeSelectorMouseDown(object sender, MouseEventArgs e)
         {
             isSeeking = true;
@@ -366,7 +342,6 @@ namespace FreeVideoFlipAndRotate
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRangeSelectorMouseUp(object sender, MouseEventArgs e)
         {
             // Clearing the flag first lets the timer tick move positionSlider again.
@@ -382,7 +357,6 @@ namespace FreeVideoFlipAndRotate
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ChangeLanguage(string culture)
         {
             if (DvsMain.Log.IsTraceEnabled)
@@ -398,13 +372,11 @@ namespace FreeVideoFlipAndRotate
             ShowLinkText(outputLink, outputFile, true);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnLanguageClick(object sender, EventArgs e)
         {
             ChangeLanguage((string) ((ToolStripItem) sender).Tag);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCheckUpdatesClick(object sender, EventArgs e)
         {
             // The false argument is passed unchanged to checkForUpdate.
