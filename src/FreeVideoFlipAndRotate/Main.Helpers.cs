@@ -12,33 +12,33 @@ namespace FreeVideoFlipAndRotate
         /// Every helper here casts its object arguments, so a target of the wrong type throws
         /// InvalidCastException and a null target throws NullReferenceException.
         /// </summary>
-        internal static void SetControlName(object e, object o)
+        internal static void SetControlName(object target, object value)
         {
-            ((Control)e).Name = (String)o;
+            ((Control)target).Name = (String)value;
         }
-        internal static void AddEnterHandler(object e, object o)
+        internal static void AddEnterHandler(object target, object handler)
         {
-            ((Control)e).Enter += (System.EventHandler)o;
+            ((Control)target).Enter += (System.EventHandler)handler;
         }
-        internal static void AddLeaveHandler(object e, object o)
+        internal static void AddLeaveHandler(object target, object handler)
         {
-            ((Control)e).Leave += (System.EventHandler)o;
+            ((Control)target).Leave += (System.EventHandler)handler;
         }
-        internal static void SetButtonVisualStyle(object e, bool o)
+        internal static void SetButtonVisualStyle(object target, bool value)
         {
-            ((ButtonBase)e).UseVisualStyleBackColor = o;
+            ((ButtonBase)target).UseVisualStyleBackColor = value;
         }
-        internal static void AddClickHandler(object e, object o)
+        internal static void AddClickHandler(object target, object handler)
         {
-            ((Control)e).Click += (System.EventHandler)o;
+            ((Control)target).Click += (System.EventHandler)handler;
         }
-        internal static void SetLabelBorderStyle(object e, System.Windows.Forms.BorderStyle o)
+        internal static void SetLabelBorderStyle(object target, System.Windows.Forms.BorderStyle value)
         {
-            ((Label)e).BorderStyle = o;
+            ((Label)target).BorderStyle = value;
         }
-        internal static void SetToolStripAllowMerge(object e, bool o)
+        internal static void SetToolStripAllowMerge(object target, bool value)
         {
-            ((ToolStrip)e).AllowMerge = o;
+            ((ToolStrip)target).AllowMerge = value;
         }
         /// <summary>
         /// Follows the current system colour scheme rather than a fixed value.
@@ -47,48 +47,48 @@ namespace FreeVideoFlipAndRotate
         {
             return SystemColors.Control;
         }
-        internal static void SetToolStripBackColor(object e, Color o)
+        internal static void SetToolStripBackColor(object target, Color value)
         {
-            ((ToolStrip)e).BackColor = o;
+            ((ToolStrip)target).BackColor = value;
         }
         /// <summary>
         /// With false, items that do not fit are hidden instead of moving to an overflow menu.
         /// </summary>
-        internal static void SetToolStripCanOverflow(object e, bool o)
+        internal static void SetToolStripCanOverflow(object target, bool value)
         {
-            ((ToolStrip)e).CanOverflow = o;
+            ((ToolStrip)target).CanOverflow = value;
         }
-        internal static void SetToolStripGripMargin(object e, Padding o)
+        internal static void SetToolStripGripMargin(object target, Padding value)
         {
-            ((ToolStrip)e).GripMargin = o;
+            ((ToolStrip)target).GripMargin = value;
         }
-        internal static void SetToolStripImageScalingSize(object e, Size o)
+        internal static void SetToolStripImageScalingSize(object target, Size value)
         {
-            ((ToolStrip)e).ImageScalingSize = o;
+            ((ToolStrip)target).ImageScalingSize = value;
         }
-        internal static object GetToolStripItems(object e)
+        internal static object GetToolStripItems(object target)
         {
-            return ((ToolStrip)e).Items;
+            return ((ToolStrip)target).Items;
         }
         /// <summary>
         /// Expects a ToolStripItem[] and appends it to the collection from GetToolStripItems in
         /// array order.
         /// </summary>
-        internal static void AddToolStripItems(object e, object o)
+        internal static void AddToolStripItems(object collection, object items)
         {
-            ((ToolStripItemCollection)e).AddRange((ToolStripItem[])o);
+            ((ToolStripItemCollection)collection).AddRange((ToolStripItem[])items);
         }
-        internal static void SetToolStripShowItemToolTips(object e, bool o)
+        internal static void SetToolStripShowItemToolTips(object target, bool value)
         {
-            ((ToolStrip)e).ShowItemToolTips = o;
+            ((ToolStrip)target).ShowItemToolTips = value;
         }
-        internal static void SetToolStripItemDisplayStyle(object e, System.Windows.Forms.ToolStripItemDisplayStyle o)
+        internal static void SetToolStripItemDisplayStyle(object target, System.Windows.Forms.ToolStripItemDisplayStyle value)
         {
-            ((ToolStripItem)e).DisplayStyle = o;
+            ((ToolStripItem)target).DisplayStyle = value;
         }
-        internal static void AddToolStripItemClickHandler(object e, object o)
+        internal static void AddToolStripItemClickHandler(object target, object handler)
         {
-            ((ToolStripItem)e).Click += (System.EventHandler)o;
+            ((ToolStripItem)target).Click += (System.EventHandler)handler;
         }
         internal static System.Drawing.Color GetGrayColor()
         {
@@ -106,209 +106,209 @@ namespace FreeVideoFlipAndRotate
         /// Arguments are red, green and blue, each 0 to 255, otherwise ArgumentException is thrown;
         /// alpha is 255, so CreateColor(255, 0, 0) is opaque red.
         /// </summary>
-        internal static System.Drawing.Color CreateColor(int e, int o, int q)
+        internal static System.Drawing.Color CreateColor(int red, int green, int blue)
         {
-            return Color.FromArgb(e, o, q);
+            return Color.FromArgb(red, green, blue);
         }
         /// <summary>
         /// The mouse down, move and up helpers need a MouseEventHandler; a plain EventHandler fails
         /// the cast.
         /// </summary>
-        internal static void AddMouseDownHandler(object e, object o)
+        internal static void AddMouseDownHandler(object target, object handler)
         {
-            ((Control)e).MouseDown += (MouseEventHandler)o;
+            ((Control)target).MouseDown += (MouseEventHandler)handler;
         }
-        internal static void AddMouseLeaveHandler(object e, object o)
+        internal static void AddMouseLeaveHandler(object target, object handler)
         {
-            ((Control)e).MouseLeave += (System.EventHandler)o;
+            ((Control)target).MouseLeave += (System.EventHandler)handler;
         }
-        internal static void AddMouseMoveHandler(object e, object o)
+        internal static void AddMouseMoveHandler(object target, object handler)
         {
-            ((Control)e).MouseMove += (MouseEventHandler)o;
+            ((Control)target).MouseMove += (MouseEventHandler)handler;
         }
-        internal static void AddMouseUpHandler(object e, object o)
+        internal static void AddMouseUpHandler(object target, object handler)
         {
-            ((Control)e).MouseUp += (MouseEventHandler)o;
+            ((Control)target).MouseUp += (MouseEventHandler)handler;
         }
         /// <summary>
         /// A value below 1 throws ArgumentOutOfRangeException.
         /// </summary>
-        internal static void SetTimerInterval(object e, int o)
+        internal static void SetTimerInterval(object target, int value)
         {
-            ((Timer)e).Interval = o;
+            ((Timer)target).Interval = value;
         }
-        internal static void AddTimerTickHandler(object e, object o)
+        internal static void AddTimerTickHandler(object target, object handler)
         {
-            ((Timer)e).Tick += (System.EventHandler)o;
+            ((Timer)target).Tick += (System.EventHandler)handler;
         }
-        internal static void AddLinkClickedHandler(object e, object o)
+        internal static void AddLinkClickedHandler(object target, object handler)
         {
-            ((LinkLabel)e).LinkClicked += (LinkLabelLinkClickedEventHandler)o;
+            ((LinkLabel)target).LinkClicked += (LinkLabelLinkClickedEventHandler)handler;
         }
         internal static System.Drawing.Color GetBlackColor()
         {
             return Color.Black;
         }
-        internal static void SetPlayerMute(object e, bool o)
+        internal static void SetPlayerMute(object target, bool value)
         {
-            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Mute = o;
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Mute = value;
         }
-        internal static void AddResizeHandler(object e, object o)
+        internal static void AddResizeHandler(object target, object handler)
         {
-            ((Control)e).Resize += (System.EventHandler)o;
+            ((Control)target).Resize += (System.EventHandler)handler;
         }
-        internal static void SetContainerAutoScaleMode(object e, System.Windows.Forms.AutoScaleMode o)
+        internal static void SetContainerAutoScaleMode(object target, System.Windows.Forms.AutoScaleMode value)
         {
-            ((ContainerControl)e).AutoScaleMode = o;
+            ((ContainerControl)target).AutoScaleMode = value;
         }
-        internal static void SetControlContextMenuStrip(object e, object o)
+        internal static void SetControlContextMenuStrip(object target, object value)
         {
-            ((Control)e).ContextMenuStrip = (ContextMenuStrip)o;
+            ((Control)target).ContextMenuStrip = (ContextMenuStrip)value;
         }
-        internal static object GetControlControls(object e)
+        internal static object GetControlControls(object target)
         {
-            return ((Control)e).Controls;
+            return ((Control)target).Controls;
         }
-        internal static void AddControlToCollection(object e, object o)
+        internal static void AddControlToCollection(object collection, object control)
         {
-            ((Control.ControlCollection)e).Add((Control)o);
+            ((Control.ControlCollection)collection).Add((Control)control);
         }
         /// <summary>
         /// With true, the form sees key events before the focused child, so a KeyDown handler
         /// attached to the form receives them.
         /// </summary>
-        internal static void SetFormKeyPreview(object e, bool o)
+        internal static void SetFormKeyPreview(object target, bool value)
         {
-            ((Form)e).KeyPreview = o;
+            ((Form)target).KeyPreview = value;
         }
-        internal static void SetControlIdentifier(object e, object o)
+        internal static void SetControlIdentifier(object target, object value)
         {
-            ((Control)e).Name = (String)o;
+            ((Control)target).Name = (String)value;
         }
-        internal static void AddFormClosingHandler(object e, object o)
+        internal static void AddFormClosingHandler(object target, object handler)
         {
-            ((Form)e).FormClosing += (FormClosingEventHandler)o;
+            ((Form)target).FormClosing += (FormClosingEventHandler)handler;
         }
-        internal static void AddFormClosedHandler(object e, object o)
+        internal static void AddFormClosedHandler(object target, object handler)
         {
-            ((Form)e).FormClosed += (FormClosedEventHandler)o;
+            ((Form)target).FormClosed += (FormClosedEventHandler)handler;
         }
-        internal static void AddFormLoadHandler(object e, object o)
+        internal static void AddFormLoadHandler(object target, object handler)
         {
-            ((Form)e).Load += (System.EventHandler)o;
+            ((Form)target).Load += (System.EventHandler)handler;
         }
-        internal static void AddClientSizeChangedHandler(object e, object o)
+        internal static void AddClientSizeChangedHandler(object target, object handler)
         {
-            ((Control)e).ClientSizeChanged += (System.EventHandler)o;
+            ((Control)target).ClientSizeChanged += (System.EventHandler)handler;
         }
-        internal static void AddHelpRequestedHandler(object e, object o)
+        internal static void AddHelpRequestedHandler(object target, object handler)
         {
-            ((Control)e).HelpRequested += (HelpEventHandler)o;
+            ((Control)target).HelpRequested += (HelpEventHandler)handler;
         }
-        internal static void AddPaintHandler(object e, object o)
+        internal static void AddPaintHandler(object target, object handler)
         {
-            ((Control)e).Paint += (PaintEventHandler)o;
+            ((Control)target).Paint += (PaintEventHandler)handler;
         }
-        internal static void AddKeyDownHandler(object e, object o)
+        internal static void AddKeyDownHandler(object target, object handler)
         {
-            ((Control)e).KeyDown += (KeyEventHandler)o;
+            ((Control)target).KeyDown += (KeyEventHandler)handler;
         }
         /// <summary>
         /// Accepts any Control, so it attaches the same way as AddResizeHandler.
         /// </summary>
-        internal static void AddFormResizeHandler(object e, object o)
+        internal static void AddFormResizeHandler(object target, object handler)
         {
-            ((Control)e).Resize += (System.EventHandler)o;
+            ((Control)target).Resize += (System.EventHandler)handler;
         }
         /// <summary>
         /// With true, pending layout runs at once; with false, it waits for PerformControlLayout or
         /// the next layout pass.
         /// </summary>
-        internal static void ResumeControlLayout(object e, bool o)
+        internal static void ResumeControlLayout(object target, bool value)
         {
-            ((Control)e).ResumeLayout(o);
+            ((Control)target).ResumeLayout(value);
         }
-        internal static void PerformControlLayout(object e)
+        internal static void PerformControlLayout(object target)
         {
-            ((Control)e).PerformLayout();
+            ((Control)target).PerformLayout();
         }
-        internal static void ResumeFormLayout(object e, bool o)
+        internal static void ResumeFormLayout(object target, bool value)
         {
-            ((Control)e).ResumeLayout(o);
+            ((Control)target).ResumeLayout(value);
         }
-        internal static void PerformFormLayout(object e)
+        internal static void PerformFormLayout(object target)
         {
-            ((Control)e).PerformLayout();
+            ((Control)target).PerformLayout();
         }
-        internal static void PlayPlayer(object e)
+        internal static void PlayPlayer(object target)
         {
-            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Play();
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Play();
         }
-        internal static void StopPlayer(object e)
+        internal static void StopPlayer(object target)
         {
-            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Stop();
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Stop();
         }
-        internal static void PausePlayer(object e)
+        internal static void PausePlayer(object target)
         {
-            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Pause();
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Pause();
         }
-        internal static void ResumePlayer(object e)
+        internal static void ResumePlayer(object target)
         {
-            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Play();
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Play();
         }
-        internal static double GetPlayerPosition(object e)
+        internal static double GetPlayerPosition(object target)
         {
-            return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Position;
+            return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Position;
         }
-        internal static double GetPlayerDuration(object e)
+        internal static double GetPlayerDuration(object target)
         {
-            return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Duration;
+            return ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Duration;
         }
-        internal static bool IsPlayerNotPlaying(object e)
+        internal static bool IsPlayerNotPlaying(object target)
         {
-            return !((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).IsPlaying;
+            return !((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).IsPlaying;
         }
-        internal static void SetPlayerPosition(object e, double o)
+        internal static void SetPlayerPosition(object target, double value)
         {
-            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)e).Position = o;
+            ((DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer)target).Position = value;
         }
-        internal static bool IsNullOrEmpty(object e)
+        internal static bool IsNullOrEmpty(object text)
         {
-            return String.IsNullOrEmpty((String)e);
+            return String.IsNullOrEmpty((String)text);
         }
-        internal static object GetDirectoryName(object e)
+        internal static object GetDirectoryName(object path)
         {
-            return System.IO.Path.GetDirectoryName((String)e);
+            return System.IO.Path.GetDirectoryName((String)path);
         }
-        internal static bool DirectoryExists(object e)
+        internal static bool DirectoryExists(object path)
         {
-            return System.IO.Directory.Exists((String)e);
+            return System.IO.Directory.Exists((String)path);
         }
-        internal static void SetDialogInitialDirectory(object e, object o)
+        internal static void SetDialogInitialDirectory(object target, object directory)
         {
-            ((FileDialog)e).InitialDirectory = (String)o;
+            ((FileDialog)target).InitialDirectory = (String)directory;
         }
-        internal static object ConcatStrings(object e, object o)
+        internal static object ConcatStrings(object first, object second)
         {
-            return String.Concat(e, o);
+            return String.Concat(first, second);
         }
-        internal static void SetControlVisible(object e, bool o)
+        internal static void SetControlVisible(object target, bool value)
         {
-            ((Control)e).Visible = o;
+            ((Control)target).Visible = value;
         }
-        internal static void ShowLinkText(object e, object o, bool q)
+        internal static void ShowLinkText(object target, object text, bool visible)
         {
-            LinkLabel link = (LinkLabel)e;
-            link.Text = (String)o;
-            link.Visible = q;
+            LinkLabel link = (LinkLabel)target;
+            link.Text = (String)text;
+            link.Visible = visible;
         }
-        internal static void ClearTrackIds(object e)
+        internal static void ClearTrackIds(object trackIds)
         {
-            ((System.Collections.Generic.List<int>)e).Clear();
+            ((System.Collections.Generic.List<int>)trackIds).Clear();
         }
-        internal static void TraceProgress(object e)
+        internal static void TraceProgress(object args)
         {
-            DVDVideoSoft.AppFx.DvsMain.Log.Trace(((System.ComponentModel.ProgressChangedEventArgs)e).ProgressPercentage.ToString());
+            DVDVideoSoft.AppFx.DvsMain.Log.Trace(((System.ComponentModel.ProgressChangedEventArgs)args).ProgressPercentage.ToString());
         }
     }
 }
