@@ -41,9 +41,9 @@ namespace Bootstrap
             // and this cast cannot fail.
             return (string)title;
         }
-        public void SetTitle(string PropertyValue)
+        public void SetTitle(string value)
         {
-            title = PropertyValue;
+            title = value;
         }
 
         /// <summary>

@@ -29,9 +29,9 @@ namespace Bootstrap
         /// <summary>
         /// Any int is accepted and stored as-is, with no range check or notification.
         /// </summary>
-        public void SetFirstValue(int e)
+        public void SetFirstValue(int value)
         {
-            this.firstValue = e;
+            this.firstValue = value;
         }
 
         public int GetSecondValue()
@@ -39,9 +39,9 @@ namespace Bootstrap
             return this.secondValue;
         }
 
-        public void SetSecondValue(int e)
+        public void SetSecondValue(int value)
         {
-            this.secondValue = e;
+            this.secondValue = value;
         }
     }
 }

@@ -32,9 +32,9 @@ namespace TextHolding
         {
             return value;
         }
-        public void SetValue(string e)
+        public void SetValue(string value)
         {
-            value = e;
+            this.value = value;
         }
     }
 }
