@@ -10,32 +10,29 @@ namespace Launcher
 	{
 		internal static void StartApplication()
 		{
-            Main m = null;
+            Main main = null;
 
-            if (true)
+            // Must precede any window creation.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            try
             {
-                // Must precede any window creation.
-                Application.EnableVisualStyles();
-                Application.SetCompatibleTextRenderingDefault(false);
+                main = new Main();
+            }
+            catch (CaughtAndHandledException)
+            {
+                main = null;
+            }
 
-                try
-                {
-                    m = new Main();
-                }
-                catch (CaughtAndHandledException)
-                {
-                    m = null;
-                }
+            // Creation failed with the handled exception, so the tool exits quietly without
+            // running a window.
+            if (main != null)
+            {
+                // Hooked before Run so the idle handler sees the first idle pass.
+                Application.Idle += new EventHandler(main.OnIdle);
 
-                // Creation failed with the handled exception, so the tool exits quietly without
-                // running a window.
-                if (m != null)
-                {
-                    // Hooked before Run so the idle handler sees the first idle pass.
-                    Application.Idle += new EventHandler(m.OnIdle);
-
-                    Application.Run(m);
-                }
+                Application.Run(main);
             }
 		}
 	}
